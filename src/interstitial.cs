@@ -38,5 +38,10 @@ public class interstitial : MonoBehaviour
             this.interstitialAd.Show();
         }
     }
+
+    private void OnDestroy()
+    {
+        this.interstitialAd.Destroy();
+    }
     
 }

@@ -37,4 +37,5 @@ public class InterstitialAd
     public void LoadAd(AdRequest request) { loaded = true; Console.WriteLine($"ads: interstitial {adUnitId} loaded{request.extras}"); }
     public bool IsLoaded() => loaded;
     public void Show() => Console.WriteLine($"ads: interstitial {adUnitId} shown");
+    public void Destroy() => Console.WriteLine($"ads: interstitial {adUnitId} destroyed");
 }
