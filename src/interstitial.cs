@@ -8,12 +8,12 @@ public class interstitial : MonoBehaviour
     private InterstitialAd interstitialAd;
     string AppID = "YOUR_ADMOB_APP_ID";
 
-    string InterstitialAdUnite = "YOUR_INTERSTITIAL_AD_UNIT_ID";
+    string InterstitialAdUnitID = "YOUR_INTERSTITIAL_AD_UNIT_ID";
     void Start()
     {
        
         MobileAds.Initialize(AppID);
-        this.interstitialAd = new InterstitialAd(InterstitialAdUnite);
+        this.interstitialAd = new InterstitialAd(InterstitialAdUnitID);
         // Same consent rule as the banner: only a stored 1 allows personalised ads.
         if (PlayerPrefs.GetInt("PR#1#GDPR") == 1)
         {
